@@ -25,6 +25,9 @@ public class gamelogic_engine : MonoBehaviour {
 		if(PlayerPrefs.HasKey("FirstTimeEntry")){
 			Application.LoadLevel("Main_Menu");
 		}
+		else{
+			PlayerPrefs.SetInt("FirstTimeEntry",1);
+		}
 	}
 
 	void Start () {

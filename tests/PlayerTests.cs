@@ -42,6 +42,13 @@ public class PlayerTests {
 		Assert.EndsWith("is_show_prompt False is_active_menu True\nis_show_prompt False is_active_menu True\n", Run("1600", "960", "1100", "800", "600", "800"));
 
 	[Fact]
+	public void FirstLaunchIsRecorded() {
+		File.Delete("PlayerPrefs.txt");
+		Assert.DoesNotContain("LoadLevel", Run());
+		Assert.Contains("LoadLevel Main_Menu", Run());
+	}
+
+	[Fact]
 	public void TouchCoordSysKeepsIntegers() =>
 		Assert.Equal("SCREEN_PX SCREEN_NORMALIZED SCREEN_CM SCREEN_INCH LOCAL_PX LOCAL_NORMALIZED LOCAL_CM LOCAL_INCH", string.Join(" ", Enumerable.Range(0, 8).Select(i => (TouchCoordSys)i)));
 }
